@@ -57,8 +57,8 @@ namespace Ice.Lib.Framework
 
         private void ToolClick(string key)
         {
-            // The focused control's edit is validated before any tool acts.
-            if (!Validate()) return;
+            // The controls' edits are validated, and so written, before any tool acts.
+            if (!ValidateChildren()) return;
             switch (key)
             {
                 case "NewTool": OnClickNew(); break;
@@ -150,7 +150,7 @@ namespace Ice.Lib.Framework
     public class EpiTextBox : TextBox, ISupportInitialize, IEpiBound
     {
         private EpiDataView view;
-        private bool designReadOnly;
+        private bool designReadOnly, edited;
         public Appearance Appearance { get; set; }
         public string DBColumn { get; set; }
         public string EpiBinding { get; set; }
@@ -167,11 +167,19 @@ namespace Ice.Lib.Framework
             Enabled = enabled;
             ReadOnly = designReadOnly || readOnly;
             Text = Convert.ToString(value);
+            edited = false;
         }
 
         public void Commit()
         {
-            if (!EpiKeyField) view?.Write(EpiBinding, Text);
+            if (edited && !EpiKeyField) view?.Write(EpiBinding, Text);
+            edited = false;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            edited = true;
+            base.OnTextChanged(e);
         }
 
         protected override void OnValidated(EventArgs e)
@@ -184,7 +192,7 @@ namespace Ice.Lib.Framework
     public class EpiNumericEditor : TextBox, ISupportInitialize, IEpiBound
     {
         private EpiDataView view;
-        private bool designReadOnly;
+        private bool designReadOnly, edited;
         public bool AlwaysInEditMode { get; set; }
         public Appearance Appearance { get; set; }
         public string DBColumn { get; set; }
@@ -206,18 +214,25 @@ namespace Ice.Lib.Framework
             Enabled = enabled;
             ReadOnly = designReadOnly || readOnly;
             Text = Convert.ToString(value);
+            edited = false;
         }
 
         public void Commit()
         {
-            if (int.TryParse(Text, out int number)) view?.Write(EpiBinding, number);
-            else view?.Write(EpiBinding, Nullable ? (object)DBNull.Value : 0);
+            if (edited) view?.Write(EpiBinding, int.TryParse(Text, out int number) ? number : Nullable ? (object)DBNull.Value : 0);
+            edited = false;
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
             base.OnKeyPress(e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            edited = true;
+            base.OnTextChanged(e);
         }
 
         protected override void OnValidated(EventArgs e)

@@ -183,7 +183,8 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 var control = DockWithinContainer.Controls.Find(container.ControlName, true)[0];
                 control.Visible = true;
-                item = new ToolStripControlHost(control) { AutoSize = false, Size = control.Size };
+                control.MinimumSize = control.Size;
+                item = new ToolStripControlHost(control);
             }
             else
             {
