@@ -114,7 +114,7 @@ namespace Ice.Lib.Searches
         {
             if (options.SearchMode == SearchMode.Automatic) return candidates;
             var picked = candidates.Clone();
-            using (var form = new Form { Text = "Search", StartPosition = FormStartPosition.CenterParent, Size = new Size(420, 320), MinimizeBox = false, MaximizeBox = false })
+            using (var form = new Form { Text = "Search", StartPosition = FormStartPosition.CenterScreen, Size = new Size(420, 320), MinimizeBox = false, MaximizeBox = false })
             {
                 var list = new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false, Dock = DockStyle.Fill };
                 foreach (DataColumn column in candidates.Columns) list.Columns.Add(column.ColumnName, 120);
@@ -185,8 +185,8 @@ namespace Ice.Lib.Framework
         /// <summary>Parses "code`description~code`description" into the combo's value and display columns and lists it.</summary>
         public static void ComboFillDescrp(string codeDescList, DataTable table, EpiCombo combo, bool clear)
         {
-            if (string.IsNullOrEmpty(combo.ValueMember)) combo.ValueMember = "CodeID";
             if (string.IsNullOrEmpty(combo.DisplayMember)) combo.DisplayMember = "CodeDesc";
+            if (string.IsNullOrEmpty(combo.ValueMember)) combo.ValueMember = "CodeID";
             foreach (var name in new[] { combo.ValueMember, combo.DisplayMember })
                 if (!table.Columns.Contains(name)) table.Columns.Add(name);
             table.Rows.Clear();

@@ -11,6 +11,7 @@ public class RecordTests
         Assert.Equal("A", ui.Row["RowMod"]);
         Assert.False(ui.Detail.txtKeyField.ReadOnly);
         Assert.True(ui.Detail.txtKeyField.Focused);
+        Assert.Equal("Insert", ui.Find("cboDeliveryType").Text);
         Assert.False(ui.Tool("NewTool").Enabled);
         Assert.True(ui.Tool("GenerateTool").Enabled);
     });
