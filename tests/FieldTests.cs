@@ -62,4 +62,38 @@ public class FieldTests
         Assert.Equal("", adapter.GetDefinitionIDCodeDescList("F1007", "IFRS"));
         Assert.Equal("", adapter.GetDefinitionIDCodeDescList("F1001", ""));
     });
+
+    [Fact]
+    public void SchemaDefinitionAndYearChangesFollowTheirRules() => Ui.Run(ui =>
+    {
+        ui.Save("R1", "", "MAIN", "F1007");
+        ui.Row["DeliveryNumber"] = 2;
+        ui.Click("SaveTool");
+        ui.Click("ClearTool");
+        ui.Click("NewTool");
+        ui.Pick(ui.Detail.cboGLBook, "MAIN");
+        ui.Pick(ui.Detail.cboSchema, "F1001");
+        ui.Row["ZeroNegativeAmounts"] = true;
+        ui.Pick(ui.Detail.cboSchema, "F1007");
+        Assert.Equal(new object[] { false, 3 }, new[] { ui.Row["ZeroNegativeAmounts"], ui.Row["DeliveryNumber"] });
+        Assert.Equal(new[] { "INC-PUC" }, ui.Detail.cboDefinitionID.Items.Cast<System.Data.DataRowView>().Select(r => r["DefinitionID"]));
+        ui.Row["DeliveryType"] = 2;
+        ui.Row["DeliveryNumber"] = 9;
+        ui.Pick(ui.Detail.cboDefinitionID, "INC-PUC");
+        Assert.Equal(new object[] { 1, 9 }, new[] { ui.Row["DeliveryType"], ui.Row["DeliveryNumber"] });
+        ui.Type(ui.Find("numFiscalYear"), "2025");
+        Assert.Equal(new object[] { 2025, 1 }, new[] { ui.Row["FiscalYear"], ui.Row["DeliveryNumber"] });
+    });
+
+    [Fact]
+    public void ReportValidationNamesWhatDoesNotFit() => Ui.Run(ui =>
+    {
+        string message = null;
+        ui.Trans.adapter.ValidateReportSchemaAndCOA(ref message, "F1001", "MAIN", "PAY-PUC");
+        Assert.Equal("", message);
+        ui.Trans.adapter.ValidateReportSchemaAndCOA(ref message, "F1007", "MAIN", "PAY-PUC");
+        Assert.Equal("Definition PAY-PUC does not belong to schema F1007.", message);
+        ui.Trans.adapter.ValidateReportSchemaAndCOA(ref message, "F1001", "MAIN", "GONE");
+        Assert.Equal("Definition GONE does not exist.", message);
+    });
 }
