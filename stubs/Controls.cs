@@ -170,9 +170,11 @@ namespace Ice.Lib.Framework
             edited = false;
         }
 
-        public void Commit()
+        internal virtual object EditedValue => Text;
+
+        void IEpiBound.Commit()
         {
-            if (edited && !EpiKeyField) view?.Write(EpiBinding, Text);
+            if (edited && !EpiKeyField) view?.Write(EpiBinding, EditedValue);
             edited = false;
         }
 
@@ -184,61 +186,26 @@ namespace Ice.Lib.Framework
 
         protected override void OnValidated(EventArgs e)
         {
-            Commit();
+            ((IEpiBound)this).Commit();
             base.OnValidated(e);
         }
     }
 
-    public class EpiNumericEditor : TextBox, ISupportInitialize, IEpiBound
+    /// <summary>A text box for whole numbers: an empty box means no value where the editor is Nullable, else 0.</summary>
+    public class EpiNumericEditor : EpiTextBox
     {
-        private EpiDataView view;
-        private bool designReadOnly, edited;
         public bool AlwaysInEditMode { get; set; }
-        public Appearance Appearance { get; set; }
-        public string DBColumn { get; set; }
-        public string EpiBinding { get; set; }
-        public string EpiLabel { get; set; }
         public string MaskInput { get; set; }
         public object MinValue { get; set; }
         public bool Nullable { get; set; }
         public char PromptChar { get; set; }
-        public string EpiGuid { get; set; }
-        bool IEpiBound.EpiKeyField => false;
-        public void BeginInit() { }
-        public void EndInit() { }
 
-        void IEpiBound.Bind(EpiDataView view) { this.view = view; designReadOnly = ReadOnly; }
-
-        void IEpiBound.Show(object value, bool enabled, bool readOnly)
-        {
-            Enabled = enabled;
-            ReadOnly = designReadOnly || readOnly;
-            Text = Convert.ToString(value);
-            edited = false;
-        }
-
-        public void Commit()
-        {
-            if (edited) view?.Write(EpiBinding, int.TryParse(Text, out int number) ? number : Nullable ? (object)DBNull.Value : 0);
-            edited = false;
-        }
+        internal override object EditedValue => int.TryParse(Text, out int number) ? number : Nullable ? (object)DBNull.Value : 0;
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
             base.OnKeyPress(e);
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            edited = true;
-            base.OnTextChanged(e);
-        }
-
-        protected override void OnValidated(EventArgs e)
-        {
-            Commit();
-            base.OnValidated(e);
         }
     }
 
