@@ -6,9 +6,7 @@ public class FieldTests
     [Fact]
     public void PickingABookFollowsItsCalendarChartAndDeliveryNumbers() => Ui.Run(ui =>
     {
-        ui.Save("R1", "", "MAIN", "F1001");
-        ui.Row["DeliveryNumber"] = 4;
-        ui.Click("SaveTool");
+        ui.Save("R1", "", "MAIN", "F1001", null, 4);
         ui.Click("ClearTool");
         ui.Click("NewTool");
         ui.Type(ui.Detail.txtKeyField, "R2");
@@ -43,9 +41,7 @@ public class FieldTests
     [Fact]
     public void DeliveryNumberIsOnePastTheHighestStoredForSchemaBookAndYear() => Ui.Run(ui =>
     {
-        ui.Save("R1", "", "MAIN", "F1001");
-        ui.Row["DeliveryNumber"] = 7;
-        ui.Click("SaveTool");
+        ui.Save("R1", "", "MAIN", "F1001", null, 7);
         var adapter = ui.Trans.adapter;
         Assert.Equal(8, adapter.FillDeliveryNumber("F1001", "MAIN", 2026));
         Assert.Equal(1, adapter.FillDeliveryNumber("F1001", "MAIN", 2025));
@@ -66,9 +62,7 @@ public class FieldTests
     [Fact]
     public void SchemaDefinitionAndYearChangesFollowTheirRules() => Ui.Run(ui =>
     {
-        ui.Save("R1", "", "MAIN", "F1007");
-        ui.Row["DeliveryNumber"] = 2;
-        ui.Click("SaveTool");
+        ui.Save("R1", "", "MAIN", "F1007", null, 2);
         ui.Click("ClearTool");
         ui.Click("NewTool");
         ui.Pick(ui.Detail.cboGLBook, "MAIN");

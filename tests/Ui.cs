@@ -93,7 +93,7 @@ sealed class Ui
     }
 
     /// <summary>A new report saved with the given values.</summary>
-    public void Save(string id, string description = "", string book = null, string schema = null, string definition = null)
+    public void Save(string id, string description = "", string book = null, string schema = null, string definition = null, int? deliveryNumber = null)
     {
         Click("ClearTool");
         Click("NewTool");
@@ -102,6 +102,7 @@ sealed class Ui
         if (schema != null) Pick(Detail.cboSchema, schema);
         if (book != null) Pick(Detail.cboGLBook, book);
         if (definition != null) Pick(Detail.cboDefinitionID, definition);
+        if (deliveryNumber != null) Row["DeliveryNumber"] = deliveryNumber;
         Click("SaveTool");
     }
 }
