@@ -298,7 +298,7 @@ namespace Ice.Lib.Framework
             listing = true;
             try { DataSource = table; }
             finally { listing = false; }
-            if (view != null) view.Show(this);
+            view?.Show(this);
         }
 
         void IEpiBound.Bind(EpiDataView view)
@@ -316,9 +316,7 @@ namespace Ice.Lib.Framework
             int index = -1;
             for (int i = 0; i < Items.Count; i++)
                 if (Items[i] is DataRowView row && Convert.ToString(row[ValueMember]) == Convert.ToString(value)) index = i;
-            listing = true;
-            try { SelectedIndex = index; }
-            finally { listing = false; }
+            SelectedIndex = index;
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

@@ -347,11 +347,13 @@ namespace Ice.Lib.Framework
 
         private DataRow CurrentRow => MainDataView.HasRow ? MainDataView.dataView[MainDataView.Row].Row : null;
 
-        private void MakeCurrent(string key)
+        private void MakeCurrent(Func<DataRowView, bool> match)
         {
             for (int i = 0; i < MainDataView.dataView.Count; i++)
-                if (MainDataView.dataView[i][KeyFieldName].ToString() == key) MainDataView.Row = i;
+                if (match(MainDataView.dataView[i])) MainDataView.Row = i;
         }
+
+        private void MakeCurrent(string key) => MakeCurrent(r => r[KeyFieldName].ToString() == key);
 
         /// <summary>Raises EpiViewChanging; a UIException from a listener stops the action.</summary>
         private bool ViewChanging()
@@ -365,8 +367,8 @@ namespace Ice.Lib.Framework
         {
             if (!ViewChanging() || !adapterGetNew()) return false;
             var rows = MainDataView.dataView.Table.Rows;
-            for (int i = 0; i < MainDataView.dataView.Count; i++)
-                if (MainDataView.dataView[i].Row == rows[rows.Count - 1]) MainDataView.Row = i;
+            var added = rows[rows.Count - 1];
+            MakeCurrent(r => r.Row == added);
             NotifyAll();
             return true;
         }
