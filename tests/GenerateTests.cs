@@ -25,7 +25,7 @@ public class GenerateTests
     });
 
     [Fact]
-    public void GenerateRefusesABlankOrMisfittingDefinition() => Ui.Run(ui =>
+    public void GenerateRefusesABlankOrMisfittingDefinitionOrAFailedSave() => Ui.Run(ui =>
     {
         var launched = ProcessCaller.LastOptions;
         ui.Save("R1", "First", "MAIN", "F1001");
@@ -35,9 +35,12 @@ public class GenerateTests
         ui.Click("SaveTool");
         ui.Pick(ui.Detail.cboGLBook, "IFRS");
         ui.Click("GenerateTool");
-        Assert.Equal(new[] { "A definition is required to generate the report.", "Definition PAY-PUC does not use the chart of accounts of book IFRS." }, ui.Messages);
         Assert.Equal("IFRS", ui.Row["BookID"]);
         Assert.NotNull(ui.Table.GetChanges());
+        ui.Click("UndoTool");
+        ui.Save("", "", "MAIN", "F1001", "PAY-PUC");
+        ui.Click("GenerateTool");
+        Assert.Equal(new[] { "A definition is required to generate the report.", "Definition PAY-PUC does not use the chart of accounts of book IFRS.", "Report ID is required.", "Report ID is required." }, ui.Messages);
         Assert.Same(launched, ProcessCaller.LastOptions);
     });
 }

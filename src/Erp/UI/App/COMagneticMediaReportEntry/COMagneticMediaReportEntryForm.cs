@@ -867,11 +867,15 @@ namespace Erp.UI.App.COMagneticMediaReportEntry
 
                     // LastDeliveryNumber is cleared and saved before the report launches, so the
                     // generated export always starts from a saved row with a zero last delivery
-                    // number; if the save throws, the launch below never runs.
+                    // number; if the save fails, the launch below never runs.
                     trans.ReportHeadView.dataView[trans.ReportHeadView.Row].BeginEdit();
                     trans.ReportHeadView.dataView[trans.ReportHeadView.Row]["LastDeliveryNumber"] = 0;
                     trans.ReportHeadView.dataView[trans.ReportHeadView.Row].EndEdit();
-                    UpdateData();
+                    if (trans.Update() == false)
+                    {
+                        base.OnClickMiscTool(ToolKey);
+                        return;
+                    }
 
                     //Prepare Report Launch Params
                     DynamicRptCriteriaSetDefinition UorpReportSetDefinition = new DynamicRptCriteriaSetDefinition(((Ice.Core.Session)Session).CompanyID, "COMagneticMedia", "MagneticMediaRptDef", "");
