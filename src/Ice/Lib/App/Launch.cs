@@ -9,7 +9,7 @@ namespace Ice.Lib.App
       {
          lTrans = new Transaction(this);
          // The form receives the transaction just created, so the transaction must exist first.
-         lForm = new COMagneticMediaReportEntryForm((Transaction)lTrans);
+         lForm = new COMagneticMediaReportEntryForm(lTrans);
       }
    }
 }
