@@ -878,12 +878,12 @@ namespace Erp.UI.App.COMagneticMediaReportEntry
                     }
 
                     //Prepare Report Launch Params
-                    DynamicRptCriteriaSetDefinition UorpReportSetDefinition = new DynamicRptCriteriaSetDefinition(((Ice.Core.Session)Session).CompanyID, "COMagneticMedia", "MagneticMediaRptDef", "");
+                    DynamicRptCriteriaSetDefinition reportSetDefinition = new DynamicRptCriteriaSetDefinition(((Ice.Core.Session)Session).CompanyID, "COMagneticMedia", "MagneticMediaRptDef", "");
                     DynamicCriteriaPromptDefinition[] promptArray = new DynamicCriteriaPromptDefinition[1];
                     // The single prompt passes the current report ID; it must match the ReportID
                     // criterion the dynamic report definition expects.
                     promptArray[0] = new DynamicCriteriaPromptDefinition(1, "ReportID", "Report ID", "nvarchar", false, trans.ReportID);
-                    DynamicCriteriaDefinition SetDefinition = new DynamicCriteriaDefinition(UorpReportSetDefinition,promptArray, Enumerable.Empty<DynamicCriteriaFilterDefinition>());
+                    DynamicCriteriaDefinition SetDefinition = new DynamicCriteriaDefinition(reportSetDefinition,promptArray, Enumerable.Empty<DynamicCriteriaFilterDefinition>());
 
 
                     DynamicCriteriaDataSet dreparams = new DynamicCriteriaDataSet();
