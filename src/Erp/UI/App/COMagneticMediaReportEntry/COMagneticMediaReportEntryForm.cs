@@ -929,7 +929,7 @@ namespace Erp.UI.App.COMagneticMediaReportEntry
         private void keyFieldValidating(object sender, CancelEventArgs e)
         {
             // Cancelling keeps focus in the key field until the transaction accepts the value.
-            e.Cancel = (!trans.ValidateKeyField(mainPanel1.detailPanel1.txtKeyField) ? true : false);
+            e.Cancel = !trans.ValidateKeyField(mainPanel1.detailPanel1.txtKeyField);
         }
                 
         private void grid_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
@@ -963,9 +963,8 @@ namespace Erp.UI.App.COMagneticMediaReportEntry
 
         protected override void OnFormLoad()
         {
-            System.Drawing.Image img = EpiUIImages.GetImage("ExternalProcess");
             Infragistics.Win.Appearance customAppearance = new Infragistics.Win.Appearance();
-            customAppearance.Image = img;
+            customAppearance.Image = EpiUIImages.GetImage("ExternalProcess");
             baseToolbarsManager.Tools["GenerateTool"].SharedProps.AppearancesLarge.Appearance = customAppearance;
             baseToolbarsManager.Tools["GenerateTool"].SharedProps.AppearancesSmall.Appearance = customAppearance;
 
